@@ -1,0 +1,10 @@
+#pragma warning disable
+
+namespace GetAccessData.My
+{
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "16.0.0.0")]
+    internal partial class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase
+    {
+    }
+}
